@@ -47,10 +47,6 @@ namespace J2
 			_btnDropDown = new Button { Dock = DockStyle.Right, Text = "\u25BC", Width = 24 };
 			_btnDropDown.Click += btnDropDown_Click;
 			_mnuList = new ToolStripDropDownMenu();
-			_mnuList.Closing += delegate (object sender, ToolStripDropDownClosingEventArgs e)
-			{
-				e.Cancel = e.CloseReason == ToolStripDropDownCloseReason.ItemClicked;
-			};
 			Controls.Add(_txtList);
 			Controls.Add(_btnDropDown);
 			Height = _txtList.PreferredHeight + Padding.Vertical;

@@ -94,10 +94,10 @@ namespace _202_WebData_PI
             clsPluginSettings clsPluginSettings;
             using (MemoryStream memoryStream = new MemoryStream())
             {
-                // Encoding.ASCII turns each char into one byte, so XMLString.Length equals the
-                // byte count written; any non-ASCII character is stored as '?' in the stream
-                // before parsing.
-                memoryStream.Write(Encoding.ASCII.GetBytes(XMLString), 0, XMLString.Length);
+                // The string's UTF-8 bytes are written, with their own length, so characters
+                // outside ASCII survive the parse.
+                byte[] xmlBytes = Encoding.UTF8.GetBytes(XMLString);
+                memoryStream.Write(xmlBytes, 0, xmlBytes.Length);
                 memoryStream.Seek(0L, SeekOrigin.Begin);
                 // An empty string writes no bytes, so a default instance (Enabled true, SortOrder
                 // 100, empty lists) is returned instead of letting Deserialize fail on an empty

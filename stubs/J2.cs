@@ -64,8 +64,6 @@ namespace J2
 			}
 		}
 
-		[Browsable(false)]
-		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public List<KeyValuePair<object, string>> AvailableList
 		{
 			get

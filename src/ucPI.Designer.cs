@@ -607,7 +607,7 @@ namespace _202_WebData_PI
 		private void WebDataValueChanged(object sender, EventArgs e)
 		{
 			IBSPI.iWebData.WebDataChangedEventHandler webDataChangedEvent = this.WebDataChanged;
-			if (webDataChangedEvent != null)
+			if (webDataChangedEvent != null && !_UpdatingWebData)
 			{
 				webDataChangedEvent(this, EventArgs.Empty);
 			}

@@ -71,6 +71,8 @@ namespace _202_WebData_PI.Tests
 		{
 			using (ucPI oPlugin = NewPlugin(SettingsXML()))
 			{
+				int changes = 0;
+				oPlugin.WebDataChanged += delegate { changes++; };
 				oPlugin.WebData = "<WebData><Types><Type>Ring</Type><Type> Necklace </Type></Types><Materials><Material>Gold</Material><Material>Silver</Material></Materials></WebData>";
 				Assert.Equal("Ring, Necklace", List(oPlugin, "clstType").SelectedCSVList);
 				Assert.Equal("Gold, Silver", List(oPlugin, "clstMaterial").SelectedCSVList);
@@ -78,8 +80,6 @@ namespace _202_WebData_PI.Tests
 				Assert.Equal(new[] { "Gold", "Silver" }, Values(oPlugin.WebData, "Materials"));
 				Assert.Empty(Values(oPlugin.WebData, "Genders"));
 
-				int changes = 0;
-				oPlugin.WebDataChanged += delegate { changes++; };
 				List(oPlugin, "clstGender").SelectedCSVList = "Women, Men";
 				Assert.Equal(1, changes);
 				Assert.Equal(new[] { "Women", "Men" }, Values(oPlugin.WebData, "Genders"));

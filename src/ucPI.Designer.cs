@@ -299,20 +299,17 @@ namespace _202_WebData_PI
 				return _clstType;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
-
 			set
 			{
-				J2.myCSVList.CSVListChangedEventHandler value2 = new J2.myCSVList.CSVListChangedEventHandler(WebDataValueChanged);
-				J2.myCSVList clstType = _clstType;
-				if (clstType != null)
+				J2.myCSVList.CSVListChangedEventHandler handler = new J2.myCSVList.CSVListChangedEventHandler(WebDataValueChanged);
+				if (_clstType != null)
 				{
-					clstType.CSVListChanged -= value2;
+					_clstType.CSVListChanged -= handler;
 				}
 				_clstType = value;
-				clstType = _clstType;
-				if (clstType != null)
+				if (_clstType != null)
 				{
-					clstType.CSVListChanged += value2;
+					_clstType.CSVListChanged += handler;
 				}
 			}
 		}
@@ -337,20 +334,17 @@ namespace _202_WebData_PI
 				return _clstGender;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
-
 			set
 			{
-				J2.myCSVList.CSVListChangedEventHandler value2 = new J2.myCSVList.CSVListChangedEventHandler(WebDataValueChanged);
-				J2.myCSVList clstGender = _clstGender;
-				if (clstGender != null)
+				J2.myCSVList.CSVListChangedEventHandler handler = new J2.myCSVList.CSVListChangedEventHandler(WebDataValueChanged);
+				if (_clstGender != null)
 				{
-					clstGender.CSVListChanged -= value2;
+					_clstGender.CSVListChanged -= handler;
 				}
 				_clstGender = value;
-				clstGender = _clstGender;
-				if (clstGender != null)
+				if (_clstGender != null)
 				{
-					clstGender.CSVListChanged += value2;
+					_clstGender.CSVListChanged += handler;
 				}
 			}
 		}
@@ -375,20 +369,17 @@ namespace _202_WebData_PI
 				return _clstMaterial;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
-
 			set
 			{
-				J2.myCSVList.CSVListChangedEventHandler value2 = new J2.myCSVList.CSVListChangedEventHandler(WebDataValueChanged);
-				J2.myCSVList clstMaterial = _clstMaterial;
-				if (clstMaterial != null)
+				J2.myCSVList.CSVListChangedEventHandler handler = new J2.myCSVList.CSVListChangedEventHandler(WebDataValueChanged);
+				if (_clstMaterial != null)
 				{
-					clstMaterial.CSVListChanged -= value2;
+					_clstMaterial.CSVListChanged -= handler;
 				}
 				_clstMaterial = value;
-				clstMaterial = _clstMaterial;
-				if (clstMaterial != null)
+				if (_clstMaterial != null)
 				{
-					clstMaterial.CSVListChanged += value2;
+					_clstMaterial.CSVListChanged += handler;
 				}
 			}
 		}
@@ -413,20 +404,17 @@ namespace _202_WebData_PI
 				return _clstJewellery;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
-
 			set
 			{
-				J2.myCSVList.CSVListChangedEventHandler value2 = new J2.myCSVList.CSVListChangedEventHandler(WebDataValueChanged);
-				J2.myCSVList clstJewellery = _clstJewellery;
-				if (clstJewellery != null)
+				J2.myCSVList.CSVListChangedEventHandler handler = new J2.myCSVList.CSVListChangedEventHandler(WebDataValueChanged);
+				if (_clstJewellery != null)
 				{
-					clstJewellery.CSVListChanged -= value2;
+					_clstJewellery.CSVListChanged -= handler;
 				}
 				_clstJewellery = value;
-				clstJewellery = _clstJewellery;
-				if (clstJewellery != null)
+				if (_clstJewellery != null)
 				{
-					clstJewellery.CSVListChanged += value2;
+					_clstJewellery.CSVListChanged += handler;
 				}
 			}
 		}
@@ -451,20 +439,17 @@ namespace _202_WebData_PI
 				return _clstSpecial;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
-
 			set
 			{
-				J2.myCSVList.CSVListChangedEventHandler value2 = new J2.myCSVList.CSVListChangedEventHandler(WebDataValueChanged);
-				J2.myCSVList clstSpecial = _clstSpecial;
-				if (clstSpecial != null)
+				J2.myCSVList.CSVListChangedEventHandler handler = new J2.myCSVList.CSVListChangedEventHandler(WebDataValueChanged);
+				if (_clstSpecial != null)
 				{
-					clstSpecial.CSVListChanged -= value2;
+					_clstSpecial.CSVListChanged -= handler;
 				}
 				_clstSpecial = value;
-				clstSpecial = _clstSpecial;
-				if (clstSpecial != null)
+				if (_clstSpecial != null)
 				{
-					clstSpecial.CSVListChanged += value2;
+					_clstSpecial.CSVListChanged += handler;
 				}
 			}
 		}
@@ -476,20 +461,17 @@ namespace _202_WebData_PI
 				return _btnMenu;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
-
 			set
 			{
-				EventHandler value2 = new EventHandler(btnMenu_Click);
-				J2.myButton btnMenu = _btnMenu;
-				if (btnMenu != null)
+				EventHandler handler = new EventHandler(btnMenu_Click);
+				if (_btnMenu != null)
 				{
-					btnMenu.Click -= value2;
+					_btnMenu.Click -= handler;
 				}
 				_btnMenu = value;
-				btnMenu = _btnMenu;
-				if (btnMenu != null)
+				if (_btnMenu != null)
 				{
-					btnMenu.Click += value2;
+					_btnMenu.Click += handler;
 				}
 			}
 		}

@@ -548,37 +548,33 @@ namespace _202_WebData_PI
 					_LastValue = value;
 					try
 					{
-						XElement xElement = new XElement(XName.Get("WebData", ""));
-						xElement.Add("");
-						XElement xElement2 = xElement;
+						XElement xWebData;
 						try
 						{
-							xElement2 = XElement.Parse(value);
+							xWebData = XElement.Parse(value);
 						}
 						catch (Exception ex)
 						{
 							ProjectData.SetProjectError(ex);
-							XElement xElement3 = new XElement(XName.Get("WebData", ""));
-							xElement3.Add("");
-							xElement2 = xElement3;
+							xWebData = new XElement(XName.Get("WebData", ""));
+							xWebData.Add("");
 							ProjectData.ClearProjectError();
 						}
-						XElement xElement4 = xElement2.Elements(XName.Get("Types", "")).DefaultIfEmpty(new XElement(XName.Get("sub", ""), "")).Single();
-						clstType.SelectedCSVList = string.Join(", ", xElement4.Elements().Select(o => o.Value.Trim()).ToArray());
-						xElement4 = xElement2.Elements(XName.Get("Genders", "")).DefaultIfEmpty(new XElement(XName.Get("sub", ""), "")).Single();
-						clstGender.SelectedCSVList = string.Join(", ", xElement4.Elements().Select(o => o.Value.Trim()).ToArray());
-						xElement4 = xElement2.Elements(XName.Get("Materials", "")).DefaultIfEmpty(new XElement(XName.Get("sub", ""), "")).Single();
-						clstMaterial.SelectedCSVList = string.Join(", ", xElement4.Elements().Select(o => o.Value.Trim()).ToArray());
-						xElement4 = xElement2.Elements(XName.Get("Jewelleries", "")).DefaultIfEmpty(new XElement(XName.Get("sub", ""), "")).Single();
-						clstJewellery.SelectedCSVList = string.Join(", ", xElement4.Elements().Select(o => o.Value.Trim()).ToArray());
-						xElement4 = xElement2.Elements(XName.Get("Specials", "")).DefaultIfEmpty(new XElement(XName.Get("sub", ""), "")).Single();
-						clstSpecial.SelectedCSVList = string.Join(", ", xElement4.Elements().Select(o => o.Value.Trim()).ToArray());
+						XElement xList = xWebData.Elements(XName.Get("Types", "")).DefaultIfEmpty(new XElement(XName.Get("sub", ""), "")).Single();
+						clstType.SelectedCSVList = string.Join(", ", xList.Elements().Select(o => o.Value.Trim()).ToArray());
+						xList = xWebData.Elements(XName.Get("Genders", "")).DefaultIfEmpty(new XElement(XName.Get("sub", ""), "")).Single();
+						clstGender.SelectedCSVList = string.Join(", ", xList.Elements().Select(o => o.Value.Trim()).ToArray());
+						xList = xWebData.Elements(XName.Get("Materials", "")).DefaultIfEmpty(new XElement(XName.Get("sub", ""), "")).Single();
+						clstMaterial.SelectedCSVList = string.Join(", ", xList.Elements().Select(o => o.Value.Trim()).ToArray());
+						xList = xWebData.Elements(XName.Get("Jewelleries", "")).DefaultIfEmpty(new XElement(XName.Get("sub", ""), "")).Single();
+						clstJewellery.SelectedCSVList = string.Join(", ", xList.Elements().Select(o => o.Value.Trim()).ToArray());
+						xList = xWebData.Elements(XName.Get("Specials", "")).DefaultIfEmpty(new XElement(XName.Get("sub", ""), "")).Single();
+						clstSpecial.SelectedCSVList = string.Join(", ", xList.Elements().Select(o => o.Value.Trim()).ToArray());
 					}
-					catch (Exception ex3)
+					catch (Exception ex)
 					{
-						ProjectData.SetProjectError(ex3);
-						Exception ex2 = ex3;
-						Interaction.MsgBox("Unable to extract data from WebData!" + Environment.NewLine + Environment.NewLine + ex2.GetFullErrorMessage(true), MsgBoxStyle.OkOnly, null);
+						ProjectData.SetProjectError(ex);
+						Interaction.MsgBox("Unable to extract data from WebData!" + Environment.NewLine + Environment.NewLine + ex.GetFullErrorMessage(true), MsgBoxStyle.OkOnly, null);
 						ProjectData.ClearProjectError();
 					}
 					_UpdatingWebData = false;

@@ -741,11 +741,7 @@ namespace _202_WebData_PI
 		{
 			if (SettingsAction != null)
 			{
-				J2BasePI.PluginSettingsEventHandler settingsActionEvent = SettingsAction;
-				if (settingsActionEvent != null)
-				{
-					settingsActionEvent(this, e);
-				}
+				SettingsAction(this, e);
 			}
 			else
 			{

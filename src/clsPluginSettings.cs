@@ -91,7 +91,7 @@ namespace _202_WebData_PI
         public static clsPluginSettings DeserializeFromXML(string XMLString)
         {
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(clsPluginSettings));
-            clsPluginSettings clsPluginSettings;
+            clsPluginSettings settings;
             using (MemoryStream memoryStream = new MemoryStream())
             {
                 // The string's UTF-8 bytes are written, with their own length, so characters
@@ -104,17 +104,17 @@ namespace _202_WebData_PI
                 // stream.
                 if (memoryStream.Length > 0L)
                 {
-                    clsPluginSettings = (clsPluginSettings)xmlSerializer.Deserialize(memoryStream);
+                    settings = (clsPluginSettings)xmlSerializer.Deserialize(memoryStream);
                 }
                 else
                 {
-                    clsPluginSettings = new clsPluginSettings();
+                    settings = new clsPluginSettings();
                 }
 
                 memoryStream.Close();
             }
 
-            return clsPluginSettings;
+            return settings;
         }
 
         public string SerializeToXML()
@@ -122,11 +122,10 @@ namespace _202_WebData_PI
             string result = "";
             try
             {
-                Type type = GetType();
                 using (MemoryStream memStream = new MemoryStream())
                 {
-                    XmlSerializer xmlSerializer = new XmlSerializer(type);
-                    xmlSerializer.Serialize((Stream)memStream, this);
+                    XmlSerializer xmlSerializer = new XmlSerializer(GetType());
+                    xmlSerializer.Serialize(memStream, this);
                     memStream.Seek(0L, SeekOrigin.Begin);
                     // XmlSerializer writes UTF-8 by default, so the bytes are read back with the
                     // same encoding.
